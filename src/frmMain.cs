@@ -261,6 +261,7 @@ namespace WPAutoPoster
                         // Post
                         if (vBlog != "ERROR")
                         {
+                            vBlog = InsertLinks(vBlog);
                             if (ConnectToBlog())
                             {
                                 PostToBlog(strArtTitle, vBlog, isYahoogle);
@@ -321,7 +322,7 @@ namespace WPAutoPoster
             string AuthorityLink = pKeyword;
 
             Random r2 = new Random();
-            int i2 = r2.Next(11);
+            int i2 = r2.Next(12);
 
             // Site List
             string[] aSites = new string[12];
@@ -405,7 +406,7 @@ namespace WPAutoPoster
             if (NoToInsert > 0)
             {
                 DefaultEPN = Regex.Replace(DefaultEPN, "%%KEYWORD%%", pKeyword);
-                NoToInsert = ToInsert.Next(2) + 1;
+                NoToInsert = ToInsert.Next(3) + 1;
             }
             else
             {
@@ -1151,8 +1152,8 @@ namespace WPAutoPoster
                     {
                         try
                         {
-                            Regex rgx = new Regex(pText);
-                            pText = rgx.Replace(strTest.Trim(), "<a href=\"" + MyLinks[i] + "\" target=\"_blank\">" + strTest.Trim() + "</a>", 1);
+                            Regex rgx = new Regex(strTest.Trim());
+                            pText = rgx.Replace(pText, "<a href=\"" + MyLinks[i] + "\" target=\"_blank\">" + strTest.Trim() + "</a>", 1);
                             ReturnText = pText;
                         }
                         catch

@@ -1,0 +1,1 @@
+<links><start>http://www.healthy.example/---small changes</end><start>http://www.coffee.example/---oils</end></links>

@@ -72,15 +72,7 @@ namespace WPAutoPoster.Tests
 
         protected List<string> Log
         {
-            get
-            {
-                List<string> log = new List<string>();
-                foreach (object line in Get<ListBox>("lstLog").Items)
-                {
-                    log.Add(line.ToString());
-                }
-                return log;
-            }
+            get { return Get<ListBox>("lstLog").Items.Cast<object>().Select(line => line.ToString()).ToList(); }
         }
 
         /// <summary>Fills the keyword list, the blog and the choices, then presses Post Content.</summary>

@@ -145,7 +145,7 @@ namespace WPAutoPoster.Tests
 
             public override int Next(int maxValue)
             {
-                return values.Dequeue();
+                return Math.Min(values.Dequeue(), maxValue - 1);
             }
         }
     }

@@ -144,11 +144,6 @@ namespace MetaWeblogApi
             }
             switch (typed.Name)
             {
-                case "int":
-                case "i4":
-                    return int.Parse(typed.InnerText, CultureInfo.InvariantCulture);
-                case "boolean":
-                    return typed.InnerText.Trim() == "1";
                 case "struct":
                     Hashtable members = new Hashtable();
                     foreach (XmlNode member in typed.SelectNodes("member"))

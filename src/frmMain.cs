@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 
 namespace WPAutoPoster
@@ -262,18 +263,16 @@ namespace WPAutoPoster
                         if (vBlog != "ERROR")
                         {
                             vBlog = InsertLinks(vBlog);
-                            if (ConnectToBlog())
+                            if (ConnectToBlog() && PostToBlog(strArtTitle, vBlog, isYahoogle))
                             {
-                                PostToBlog(strArtTitle, vBlog, isYahoogle);
+                                // Update Dupe Check database
+                                dbCheck.AddArticle(strArtTitle.Substring(strArtTitle.IndexOf("-") + 2));
+                                dbCheck.AddKeyword(lstTrends.Items[i].ToString());
+
+                                // Increment Counters
+                                progPosting.PerformStep();
+                                NoOfPosts = NoOfPosts + 1;
                             }
-
-                            // Update Dupe Check database
-                            dbCheck.AddArticle(strArtTitle.Substring(strArtTitle.IndexOf("-") + 2));
-                            dbCheck.AddKeyword(lstTrends.Items[i].ToString());
-
-                            // Increment Counters
-                            progPosting.PerformStep();
-                            NoOfPosts = NoOfPosts + 1;
                         }
 
                         // Strip Link Out
@@ -888,13 +887,15 @@ namespace WPAutoPoster
             // Clean Up Content
             if (strPageContent.IndexOf("No videos found") < 0)
             {
-                string strResultCode = strPageContent.Substring(strPageContent.IndexOf(qStart) + qStart.Length, strPageContent.Length - (strPageContent.IndexOf(qStart) + qStart.Length));
-                strResultCode = strResultCode.Substring(0, strResultCode.IndexOf(qChop));
-
-                string strResultURLs = strResultCode.Substring(strResultCode.IndexOf(qEnd) + qEnd.Length, strResultCode.Length - (strResultCode.IndexOf(qEnd) + qEnd.Length));
-
+                string strResultCode;
+                string strResultURLs;
                 try
                 {
+                    strResultCode = strPageContent.Substring(strPageContent.IndexOf(qStart) + qStart.Length, strPageContent.Length - (strPageContent.IndexOf(qStart) + qStart.Length));
+                    strResultCode = strResultCode.Substring(0, strResultCode.IndexOf(qChop));
+
+                    strResultURLs = strResultCode.Substring(strResultCode.IndexOf(qEnd) + qEnd.Length, strResultCode.Length - (strResultCode.IndexOf(qEnd) + qEnd.Length));
+
                     strResultURLs = strResultURLs.Substring(0, strResultURLs.IndexOf(qStop));
                 }
                 catch
@@ -1026,8 +1027,10 @@ namespace WPAutoPoster
             return rResult;
         }
 
-        private void PostToBlog(string pTitle, string pContent, bool pIsYahoo)
+        private bool PostToBlog(string pTitle, string pContent, bool pIsYahoo)
         {
+            bool rResult = true;
+
             try
             {
                 MetaWeblogApi.Post newPost = new MetaWeblogApi.Post();
@@ -1052,7 +1055,9 @@ namespace WPAutoPoster
             catch
             {
                 lstLog.Items.Add("Error Posting Article To Blog - " + pTitle + "- END");
+                rResult = false;
             }
+            return rResult;
         }
 
         private DateTime GetRandomDate(DateTime from, DateTime to)
@@ -1090,7 +1095,15 @@ namespace WPAutoPoster
 
             txtBlogURL.Text = Properties.Settings.Default.Blog_URL;
             txtBlogUserName.Text = Properties.Settings.Default.Blog_User;
-            txtBlogPassword.Text = Properties.Settings.Default.Blog_Password;
+            try
+            {
+                txtBlogPassword.Text = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Properties.Settings.Default.Blog_Password), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                // A password saved before it was protected is read as it stands
+                txtBlogPassword.Text = Properties.Settings.Default.Blog_Password;
+            }
             txtBlogDefault.Text = Properties.Settings.Default.Category_Article;
             txtBlogYahoo.Text = Properties.Settings.Default.Category_Yahoo;
             txtBlogDays.Text = Properties.Settings.Default.Blog_Days;
@@ -1123,7 +1136,7 @@ namespace WPAutoPoster
         {
             Properties.Settings.Default.Blog_URL = txtBlogURL.Text;
             Properties.Settings.Default.Blog_User = txtBlogUserName.Text;
-            Properties.Settings.Default.Blog_Password = txtBlogPassword.Text;
+            Properties.Settings.Default.Blog_Password = Convert.ToBase64String(ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(txtBlogPassword.Text), null, DataProtectionScope.CurrentUser));
             Properties.Settings.Default.Category_Article = txtBlogDefault.Text;
             Properties.Settings.Default.Category_Yahoo = txtBlogYahoo.Text;
             Properties.Settings.Default.Blog_Days = txtBlogDays.Text;

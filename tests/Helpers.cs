@@ -32,6 +32,7 @@ namespace WPAutoPoster.Tests
             File.Copy(Path.Combine(Application.StartupPath, "shipped", "Art_Records.mdb"),
                 Path.Combine(Application.StartupPath, "Art_Records.mdb"), true);
             Settings["Blog_Posts"] = "1";
+            Settings["Blog_Days"] = "3";
             Settings["EzineOnly"] = true;
             Settings["UseGoogle"] = false;
             Settings["AddVideo"] = false;

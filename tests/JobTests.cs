@@ -102,18 +102,29 @@ namespace WPAutoPoster.Tests
         {
             Get<TextBox>("txtBlogURL").Text = "http://127.0.0.1:8080";
             Get<TextBox>("txtBlogYahoo").Text = "Answers";
+            Get<TextBox>("txtBlogPassword").Text = "admin-pass-123";
             Get<CheckBox>("cbAddVideo").Checked = true;
             Get<RadioButton>("rbGoogle").Checked = true;
             Form.Close();
             Settings.Reload();
+            Assert.DoesNotContain("admin-pass-123", (string)Settings["Blog_Password"]);
 
             using (frmMain next = new frmMain())
             {
                 next.Show();
                 Assert.Equal("http://127.0.0.1:8080", ((TextBox)next.Controls.Find("txtBlogURL", true)[0]).Text);
+                Assert.Equal("admin-pass-123", ((TextBox)next.Controls.Find("txtBlogPassword", true)[0]).Text);
                 Assert.Equal("Answers", ((TextBox)next.Controls.Find("txtBlogYahoo", true)[0]).Text);
                 Assert.True(((CheckBox)next.Controls.Find("cbAddVideo", true)[0]).Checked);
                 Assert.True(((RadioButton)next.Controls.Find("rbGoogle", true)[0]).Checked);
+            }
+
+            // A password saved in plain text before it was protected
+            Settings["Blog_Password"] = "old-pass";
+            using (frmMain old = new frmMain())
+            {
+                old.Show();
+                Assert.Equal("old-pass", ((TextBox)old.Controls.Find("txtBlogPassword", true)[0]).Text);
             }
         }
     }

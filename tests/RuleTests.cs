@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +77,19 @@ namespace WPAutoPoster.Tests
                 // The dog training video does not allow embedding
                 Assert.Contains("Embedding Not Allowed - http://www.youtube.com/watch?v=dg2010c - END", Log);
                 Assert.StartsWith("<p>Short daily", TestBlog.Member(blog.Posts[1], "description"));
+
+                // A failed video search leaves the video out
+                IWebProxy web = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new NoYouTube(web);
+                try
+                {
+                    Post(blog, "fresh coffee beans");
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = web;
+                }
+                Assert.StartsWith("<p>Fresh coffee beans keep", TestBlog.Member(blog.Posts[2], "description"));
             }
         }
 
@@ -120,7 +134,15 @@ namespace WPAutoPoster.Tests
                 Assert.Contains("Error Connecting To Blog - END", Log);
                 Assert.Empty(blog.Posts);
 
+                // A post the blog did not take is neither counted nor kept as used
                 blog.WrongPassword = false;
+                Get<TextBox>("txtBlogDays").Text = "two";
+                Post(blog, "weight loss");
+                Assert.Contains("Error Posting Article To Blog - Weight Loss - Weight Loss Tips That Last- END", Log);
+                Assert.Equal(0, Get<ProgressBar>("progPosting").Value);
+                Assert.False((bool)CallDb("DoesKeywordExist", "weight loss"));
+
+                Get<TextBox>("txtBlogDays").Text = "2";
                 Assert.True((bool)Call("ConnectToBlog"));
                 Call("PostToBlog", "Weight Loss - What is the secret of weight loss?", "<p>Answer</p>", true);
                 Assert.Equal("Answers", TestBlog.Member(blog.Posts[0], "categories"));
@@ -132,6 +154,29 @@ namespace WPAutoPoster.Tests
         {
             Assert.Equal("1 two one", Form.ReplaceFirst("one two one", "one", "1"));
             Assert.Equal("one", Form.ReplaceFirst("one", "zero", "0"));
+        }
+
+        /// <summary>The web stand-in for every site but YouTube, which refuses the connection.</summary>
+        private class NoYouTube : IWebProxy
+        {
+            private readonly IWebProxy web;
+
+            public NoYouTube(IWebProxy web)
+            {
+                this.web = web;
+            }
+
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri destination)
+            {
+                return destination.Host == "www.youtube.com" ? new Uri("http://127.0.0.1:1") : web.GetProxy(destination);
+            }
+
+            public bool IsBypassed(Uri host)
+            {
+                return host.Host != "www.youtube.com" && web.IsBypassed(host);
+            }
         }
 
         private class FixedRandom : Random

@@ -432,7 +432,7 @@ namespace WPAutoPoster
             string strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for video - " + pURL + " - END");
                 strVideoEmbed = "ERROR";
@@ -468,7 +468,7 @@ namespace WPAutoPoster
             string strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for - " + pURL + " - END");
                 vArticle = "ERROR";
@@ -544,7 +544,7 @@ namespace WPAutoPoster
             string strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for - " + pURL + " - END");
                 vArticle = "ERROR";
@@ -641,7 +641,7 @@ namespace WPAutoPoster
             string strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for - " + pURL + " - END");
                 vArticle = "ERROR";
@@ -720,7 +720,7 @@ namespace WPAutoPoster
             string strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for in Yahoo Answers - " + pURL + " - END");
                 vArticle = "ERROR";
@@ -804,7 +804,7 @@ namespace WPAutoPoster
             strResultsList = GetPageContent(pURL);
 
             // Quick Error Check
-            if (strResultsList == "ERROR")
+            if (strResultsList.StartsWith("ERROR"))
             {
                 lstLog.Items.Add("Error when looking for - " + pURL + " - END");
                 vReturned = "ERROR";
@@ -867,7 +867,7 @@ namespace WPAutoPoster
 
             // Set up URL
             string strPageContent;
-            string strURL = "http://www.youtube.com/results?search_query=+%22" + Regex.Replace(pKeyWords, " ", "+") + "%22&as=1&and_queries=&exact_query=phuket+homes&or_queries=&negative_queries=&geo_name=&geo_latlong=&search_duration=&search_hl=&search_category_type=all&search_sort=video_view_count&uploaded=";
+            string strURL = "http://www.youtube.com/results?search_query=+%22" + Regex.Replace(pKeyWords, " ", "+") + "%22&as=1&and_queries=&exact_query=&or_queries=&negative_queries=&geo_name=&geo_latlong=&search_duration=&search_hl=&search_category_type=all&search_sort=video_view_count&uploaded=";
 
             strPageContent = GetPageContent(strURL);
 
@@ -1124,7 +1124,10 @@ namespace WPAutoPoster
 
             try
             {
-                GetLinks("http://www.linkfeed.example/WPAuto.aspx");
+                if (GetLinks("http://www.linkfeed.example/WPAuto.aspx") == "ERROR")
+                {
+                    System.Windows.Forms.MessageBox.Show("You Must Ensure Your Internet Connection Is Working Before Using This Software");
+                }
             }
             catch
             {

@@ -44,7 +44,7 @@ namespace WPAutoPoster.Tests
         {
             object[] args = { "http://ezinearticles.com/?id=9999", "Keyword" };
             Assert.Equal("ERROR", Call("GetEzineArticle", args));
-            Assert.Contains("Error when parsing - http://ezinearticles.com/?id=9999 - END", Log);
+            Assert.Contains("Error when looking for - http://ezinearticles.com/?id=9999 - END", Log);
         }
 
         [Fact]

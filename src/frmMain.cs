@@ -80,7 +80,12 @@ namespace WPAutoPoster
             }
 
             // Set Limit
-            int iLimit = int.Parse(txtBlogPosts.Text);
+            int iLimit;
+            if (!int.TryParse(txtBlogPosts.Text, out iLimit))
+            {
+                MessageBox.Show("Error Getting Number Of Posts");
+                return;
+            }
             if (iLimit > lstTrends.Items.Count)
             { iLimit = lstTrends.Items.Count; }
             int NoOfPosts = 0;

@@ -35,6 +35,12 @@ namespace WPAutoPoster.Tests
         {
             using (TestBlog blog = new TestBlog())
             {
+                Get<TextBox>("txtBlogPosts").Text = "";
+                Post(blog, "weight loss");
+                Assert.Contains("Error Getting Number Of Posts", Messages);
+                Assert.Empty(blog.Calls);
+
+                Get<TextBox>("txtBlogPosts").Text = "1";
                 Get<TextBox>("txtBlogDays").Text = "2";
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Post(blog, "weight loss");

@@ -194,12 +194,11 @@ namespace WPAutoPoster
                         }
 
                         // Clean
-                        string strResult = strURLList;
-                        strResult = strResult.Trim();
+                        string strResult = strURLList.Trim();
                         lstLog.Items.Add("Article found for - " + lstTrends.Items[i].ToString() + " ...");
 
                         string strArtTitle = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(lstTrends.Items[i].ToString());
-                        bool isYahoogle = false;
+                        bool isYahoo = false;
 
                         switch (i2)
                         {
@@ -217,7 +216,7 @@ namespace WPAutoPoster
                                 break;
                             case 0:
                                 vBlog = GetYahooAnswer(strResult, ref strArtTitle);
-                                isYahoogle = true;
+                                isYahoo = true;
                                 lstLog.Items.Add("Article Title - " + strArtTitle);
                                 break;
                         }
@@ -246,7 +245,7 @@ namespace WPAutoPoster
                         }
 
                         // Add Youtube Video
-                        if (cbAddVideo.Checked && vBlog != "ERROR" & isYahoogle != true)
+                        if (cbAddVideo.Checked && vBlog != "ERROR" & isYahoo != true)
                         {
                             string strPlayURL = "";
                             string strVideo = "";
@@ -268,7 +267,7 @@ namespace WPAutoPoster
                         if (vBlog != "ERROR")
                         {
                             vBlog = InsertLinks(vBlog);
-                            if (ConnectToBlog() && PostToBlog(strArtTitle, vBlog, isYahoogle))
+                            if (ConnectToBlog() && PostToBlog(strArtTitle, vBlog, isYahoo))
                             {
                                 // Update Dupe Check database
                                 dbCheck.AddArticle(strArtTitle.Substring(strArtTitle.IndexOf("-") + 2));
@@ -343,9 +342,7 @@ namespace WPAutoPoster
             aSites[10] = "foxnews.com";
             aSites[11] = "dmoz.org";
 
-            string aKeyword = pKeyword;
-
-            string strURL = "http://www.bing.com/search?q=%22" + Regex.Replace(aKeyword, " ", "%20") + "%22+site%3A" + aSites[i2] + "&go=&form=QBRE&filt=all&qs=n&sk=&format=rss";
+            string strURL = "http://www.bing.com/search?q=%22" + Regex.Replace(pKeyword, " ", "%20") + "%22+site%3A" + aSites[i2] + "&go=&form=QBRE&filt=all&qs=n&sk=&format=rss";
 
             // Get Response
             string strPageContent = GetPageContent(strURL);
@@ -353,7 +350,7 @@ namespace WPAutoPoster
             // Quick Error Check
             if (strPageContent.IndexOf("ERROR") > -1)
             {
-                lstLog.Items.Add("Error when looking up Authority piece for - " + aKeyword + " - END" + " - " + strPageContent);
+                lstLog.Items.Add("Error when looking up Authority piece for - " + pKeyword + " - END" + " - " + strPageContent);
                 System.Threading.Thread.Sleep(3500);
                 return AuthorityLink;
             }
@@ -391,9 +388,8 @@ namespace WPAutoPoster
                     }
 
                     // Clean
-                    string strResult = strURLList;
-                    strResult = strResult.Trim();
-                    AuthorityLink = "<a href=\"" + strResult + "\" target=\"_blank\">" + aKeyword + "</a>";
+                    string strResult = strURLList.Trim();
+                    AuthorityLink = "<a href=\"" + strResult + "\" target=\"_blank\">" + pKeyword + "</a>";
                 }
             }
             return AuthorityLink;
@@ -949,10 +945,6 @@ namespace WPAutoPoster
 
             try
             {
-                // Set up URI
-                string myUri;
-                myUri = pURL;
-
                 // Send the Request
                 WebClient myWebClient = new WebClient();
 
@@ -966,7 +958,7 @@ namespace WPAutoPoster
                 myWebClient.Headers.Add("User-Agent", "Mozilla/5.0 (compatible; GoogleToolbar 2.0.111-big; Windows 2000 5.0)");
 
                 // Get Response
-                Byte[] pageByte = myWebClient.DownloadData(myUri);
+                Byte[] pageByte = myWebClient.DownloadData(pURL);
                 strContent = System.Text.Encoding.UTF8.GetString(pageByte);
 
                 // Asking for Cash?
@@ -977,7 +969,7 @@ namespace WPAutoPoster
                     pageByte = null;
                     // Another Request
                     System.Threading.Thread.Sleep(18000);
-                    pageByte = myWebClient.DownloadData(myUri);
+                    pageByte = myWebClient.DownloadData(pURL);
                     strContent = System.Text.Encoding.UTF8.GetString(pageByte);
 
                     // Still Asking for Cash?
@@ -1045,13 +1037,11 @@ namespace WPAutoPoster
                 newPost.dateCreated = GetRandomDate(dtFrom, dtTo);
                 if (pIsYahoo)
                 {
-                    string[] strCat = new string[] { txtBlogYahoo.Text };
-                    newPost.categories = (strCat);
+                    newPost.categories = new string[] { txtBlogYahoo.Text };
                 }
                 else
                 {
-                    string[] strCat = new string[] { txtBlogDefault.Text };
-                    newPost.categories = (strCat);
+                    newPost.categories = new string[] { txtBlogDefault.Text };
                 }
                 newPost.description = pContent;
                 m_oBlog.newPost(BlogId, txtBlogUserName.Text, txtBlogPassword.Text, newPost, true);

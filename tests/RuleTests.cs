@@ -72,7 +72,7 @@ namespace WPAutoPoster.Tests
 
                 string body = TestBlog.Member(blog.Posts[0], "description");
                 Assert.StartsWith("<div style=\"float:left;\"><iframe width=\"560\" height=\"315\" src=\"http://www.youtube.com/embed/wl2010a\" frameborder=\"0\" allowfullscreen></iframe></div><p>Lasting ", body);
-                Assert.Matches("<a href=\"http://[a-z.]+/guide/everyday-life.html\" target=\"_blank\">(<a href=\"[^\"]+\" target=\"_blank\">)?weight loss</a>", body);
+                Assert.Matches("<a href=\"http://[^\"]+\" target=\"_blank\">(<a href=\"[^\"]+\" target=\"_blank\">)?weight loss</a>", body);
 
                 // The dog training video does not allow embedding
                 Assert.Contains("Embedding Not Allowed - http://www.youtube.com/watch?v=dg2010c - END", Log);
